@@ -1,0 +1,10 @@
+namespace NFT_Generator
+{
+    public class MetaData
+    {
+        public string collectionName { get; set; }
+        public string collectionDescription { get; set; }
+        public string MainFormat { get; set; }
+        public string AttrbiutesFormat { get; set; }
+    }
+}
