@@ -14,7 +14,7 @@ namespace NFT_Generator
             {
           
                 WebClient wb = new WebClient();
-                string response = wb.DownloadString("https://licensing.example/registrations/validatelicense?License=" + LicenseKey + "&Product=" + ProductInfo.GetProductSlug() + "&IncreaseUses=" + IncreaseUses);
+                string response = wb.DownloadString(Properties.Settings.Default.LicenseServer + "/registrations/validatelicense?License=" + LicenseKey + "&Product=" + ProductInfo.GetProductSlug() + "&IncreaseUses=" + IncreaseUses);
                 
                 if (response == "error")
                 {

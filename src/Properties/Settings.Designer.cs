@@ -13,5 +13,14 @@ namespace NFT_Generator.Properties {
                 return defaultInstance;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://licensing.example")]
+        public string LicenseServer {
+            get {
+                return ((string)(this["LicenseServer"]));
+            }
+        }
     }
 }
