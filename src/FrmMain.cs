@@ -142,7 +142,7 @@ namespace NFT_Generator
                 metaData.collectionName = txtName.Text;
                 metaData.collectionDescription = txtDescription.Text;
                 metaData.MainFormat = txtMainFormat.Text;
-                metaData.AttrbiutesFormat = txtAttributesFormat.Text;
+                metaData.AttributesFormat = txtAttributesFormat.Text;
                 Generate(layers, metaData, (int)numCount.Value, dialog.SelectedPath);
                 MessageBox.Show(numCount.Value + " images were generated.", "Generate", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -178,7 +178,7 @@ namespace NFT_Generator
                     bitmap.Save(Path.Combine(outputFolder, id + ".png"), ImageFormat.Png);
                 }
 
-                string attributes = string.Join(", ", picked.Select((file, i) => metaData.AttrbiutesFormat.Replace("{trait_type}", Path.GetFileName(layers[i])).Replace("{value}", Path.GetFileNameWithoutExtension(file))));
+                string attributes = string.Join(", ", picked.Select((file, i) => metaData.AttributesFormat.Replace("{trait_type}", Path.GetFileName(layers[i])).Replace("{value}", Path.GetFileNameWithoutExtension(file))));
                 string json = metaData.MainFormat.Replace("{name}", metaData.collectionName).Replace("{description}", metaData.collectionDescription).Replace("{id}", id.ToString()).Replace("{attributes}", attributes);
                 File.WriteAllText(Path.Combine(outputFolder, id + ".json"), json);
             }

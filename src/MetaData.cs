@@ -5,6 +5,6 @@ namespace NFT_Generator
         public string collectionName { get; set; }
         public string collectionDescription { get; set; }
         public string MainFormat { get; set; }
-        public string AttrbiutesFormat { get; set; }
+        public string AttributesFormat { get; set; }
     }
 }

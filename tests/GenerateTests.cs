@@ -42,7 +42,7 @@ namespace NFT_Generator.Tests
                 collectionName = "Apes",
                 collectionDescription = "Test apes",
                 MainFormat = "{\"name\": \"{name} #{id}\", \"description\": \"{description}\", \"image\": \"{id}.png\", \"attributes\": [{attributes}]}",
-                AttrbiutesFormat = "{\"trait_type\": \"{trait_type}\", \"value\": \"{value}\"}"
+                AttributesFormat = "{\"trait_type\": \"{trait_type}\", \"value\": \"{value}\"}"
             };
 
             FrmMain.Generate(layers, metaData, 4, output);
